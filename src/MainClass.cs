@@ -1,0 +1,76 @@
+using System;
+using System.Security.Cryptography.X509Certificates;
+
+namespace LawServiceConnector
+{
+	class MainClass { 
+
+		static X509Certificate2 certificate;
+		static System.Collections.Generic.Dictionary<string,int> lookup;
+		private static string certPath = "signing.pfx";
+
+		public static void Main(string[] args) {
+			certificate = new X509Certificate2(certPath, "<pfx-password>", X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet);
+
+			if(args.Length == 0) {
+				Console.WriteLine("Not sure what you want to do?");
+				Environment.Exit(10);
+				return;
+			}
+
+			switch(args[0]) {
+				case "PublicKey":
+					System.Security.Cryptography.RSACryptoServiceProvider key = 
+						(System.Security.Cryptography.RSACryptoServiceProvider)certificate.PublicKey.Key;
+					byte[] pubKeyBlob = key.ExportCspBlob(false);
+					Console.WriteLine(Convert.ToBase64String(pubKeyBlob));
+					break;
+				case "VerifySignature":
+					{
+						//Given args > [hash_to_bytes, public_key64, signature64]
+						byte[] bytes_hash = Convert.FromBase64String(args[1]);
+						byte[] pubKeyBlob1 = Convert.FromBase64String(args[2]);
+						byte[] bytes_signature = Convert.FromBase64String(args[3]);
+
+						System.Security.Cryptography.RSACryptoServiceProvider key2 = 
+							new System.Security.Cryptography.RSACryptoServiceProvider();
+						key2.ImportCspBlob(pubKeyBlob1);
+					
+						bool isSigned = key2.VerifyHash(bytes_hash, System.Security.Cryptography.CryptoConfig.MapNameToOID("SHA1"), bytes_signature);
+
+						if(isSigned) {
+							Console.WriteLine("valid");
+						} else {
+							Console.WriteLine("invalid");
+						}
+					}
+					break;
+				case "SignHash":
+					{
+						System.Security.Cryptography.RSACryptoServiceProvider key3 = 
+							(System.Security.Cryptography.RSACryptoServiceProvider) certificate.PrivateKey;
+
+						byte[] privKeyBlob = key3.ExportCspBlob(true);
+
+						//Given args > [bytes_to_hash]
+						byte[] bytes_Hash = Convert.FromBase64String(args[1]);
+
+						System.Security.Cryptography.RSACryptoServiceProvider key2 = 
+							new System.Security.Cryptography.RSACryptoServiceProvider();
+
+						key2.ImportCspBlob(privKeyBlob);
+
+						byte[] sign = key2.SignHash(bytes_Hash, System.Security.Cryptography.CryptoConfig.MapNameToOID("SHA1"));
+					
+						Console.WriteLine(Convert.ToBase64String(sign));
+					}
+					break;
+				default:
+					Console.WriteLine("Not sure what you want to do?");
+					Environment.Exit(10);
+					break;
+			}
+
+		}
+	}
+}
