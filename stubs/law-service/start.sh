@@ -7,7 +7,7 @@ app=$(cd "$(dirname "$0")" && pwd)
 run=$app/run
 port=${LAW_SERVICE_PORT:-8088}
 if [ "$1" = stop ]; then
-	for pid in "$run"/*.pid; do [ -f "$pid" ] && kill "$(cat "$pid")" 2>/dev/null; rm -f "$pid"; done
+	for pid in "$run"/*.pid; do [ -f "$pid" ] && { kill "$(cat "$pid")" 2>/dev/null || true; }; rm -f "$pid"; done
 	exit 0
 fi
 mkdir -p "$run" "$app/bin" "$app/App_Data"
