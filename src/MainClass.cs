@@ -10,7 +10,7 @@ namespace LawServiceConnector
 		private static string certPath = "signing.pfx";
 
 		public static void Main(string[] args) {
-			certificate = new X509Certificate2(certPath, "<pfx-password>", X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet);
+			certificate = new X509Certificate2(certPath, "<pfx-password>", X509KeyStorageFlags.MachineKeySet | X509KeyStorageFlags.PersistKeySet | X509KeyStorageFlags.Exportable);
 
 			if(args.Length == 0) {
 				Console.WriteLine("Not sure what you want to do?");
@@ -28,6 +28,7 @@ namespace LawServiceConnector
 				case "VerifySignature":
 					{
 						//Given args > [hash_to_bytes, public_key64, signature64]
+						if(args.Length < 4) goto default;
 						byte[] bytes_hash = Convert.FromBase64String(args[1]);
 						byte[] pubKeyBlob1 = Convert.FromBase64String(args[2]);
 						byte[] bytes_signature = Convert.FromBase64String(args[3]);
@@ -53,6 +54,7 @@ namespace LawServiceConnector
 						byte[] privKeyBlob = key3.ExportCspBlob(true);
 
 						//Given args > [bytes_to_hash]
+						if(args.Length < 2) goto default;
 						byte[] bytes_Hash = Convert.FromBase64String(args[1]);
 
 						System.Security.Cryptography.RSACryptoServiceProvider key2 = 
