@@ -30,14 +30,14 @@ namespace LawServiceConnector
 						//Given args > [hash_to_bytes, public_key64, signature64]
 						if(args.Length < 4) goto default;
 						byte[] bytes_hash = Convert.FromBase64String(args[1]);
-						byte[] pubKeyBlob1 = Convert.FromBase64String(args[2]);
+						byte[] bytes_pubKey = Convert.FromBase64String(args[2]);
 						byte[] bytes_signature = Convert.FromBase64String(args[3]);
 
-						System.Security.Cryptography.RSACryptoServiceProvider key2 = 
+						System.Security.Cryptography.RSACryptoServiceProvider publicKey = 
 							new System.Security.Cryptography.RSACryptoServiceProvider();
-						key2.ImportCspBlob(pubKeyBlob1);
+						publicKey.ImportCspBlob(bytes_pubKey);
 					
-						bool isSigned = key2.VerifyHash(bytes_hash, System.Security.Cryptography.CryptoConfig.MapNameToOID("SHA1"), bytes_signature);
+						bool isSigned = publicKey.VerifyHash(bytes_hash, System.Security.Cryptography.CryptoConfig.MapNameToOID("SHA1"), bytes_signature);
 
 						if(isSigned) {
 							Console.WriteLine("valid");
@@ -48,21 +48,21 @@ namespace LawServiceConnector
 					break;
 				case "SignHash":
 					{
-						System.Security.Cryptography.RSACryptoServiceProvider key3 = 
+						System.Security.Cryptography.RSACryptoServiceProvider certKey = 
 							(System.Security.Cryptography.RSACryptoServiceProvider) certificate.PrivateKey;
 
-						byte[] privKeyBlob = key3.ExportCspBlob(true);
+						byte[] privKeyBlob = certKey.ExportCspBlob(true);
 
 						//Given args > [bytes_to_hash]
 						if(args.Length < 2) goto default;
-						byte[] bytes_Hash = Convert.FromBase64String(args[1]);
+						byte[] bytes_hash = Convert.FromBase64String(args[1]);
 
-						System.Security.Cryptography.RSACryptoServiceProvider key2 = 
+						System.Security.Cryptography.RSACryptoServiceProvider signingKey = 
 							new System.Security.Cryptography.RSACryptoServiceProvider();
 
-						key2.ImportCspBlob(privKeyBlob);
+						signingKey.ImportCspBlob(privKeyBlob);
 
-						byte[] sign = key2.SignHash(bytes_Hash, System.Security.Cryptography.CryptoConfig.MapNameToOID("SHA1"));
+						byte[] sign = signingKey.SignHash(bytes_hash, System.Security.Cryptography.CryptoConfig.MapNameToOID("SHA1"));
 					
 						Console.WriteLine(Convert.ToBase64String(sign));
 					}
