@@ -48,13 +48,13 @@ namespace LawServiceConnector
 					break;
 				case "SignHash":
 					{
+						if(args.Length < 2) goto default;
 						System.Security.Cryptography.RSACryptoServiceProvider certKey = 
 							(System.Security.Cryptography.RSACryptoServiceProvider) certificate.PrivateKey;
 
 						byte[] privKeyBlob = certKey.ExportCspBlob(true);
 
 						//Given args > [bytes_to_hash]
-						if(args.Length < 2) goto default;
 						byte[] bytes_hash = Convert.FromBase64String(args[1]);
 
 						System.Security.Cryptography.RSACryptoServiceProvider signingKey = 
